@@ -28,26 +28,26 @@ namespace bin100
 
             // Throws FormatException when the argument is not valid Base64, so malformed input
             // ends the program rather than printing "Nope !".
-            var text = Convert.FromBase64String(args[0]);
-            text = text.Reverse().ToArray();
-            // The shift below works on this copy, which leaves text reversed but unshifted for the
+            var bytes = Convert.FromBase64String(args[0]);
+            bytes = bytes.Reverse().ToArray();
+            // The shift below works on this copy, which leaves bytes reversed but unshifted for the
             // Base64 comparison.
-            var array = new byte[text.Length];
-            text.CopyTo(array, 0);
+            var decoded = new byte[bytes.Length];
+            bytes.CopyTo(decoded, 0);
             var i = 0;
-            while (i < array.Length)
+            while (i < decoded.Length)
             {
                 // Halves each byte, so a value of 0xEA becomes 0x75, which is 'u'.
-                array[i] >>= 1;
+                decoded[i] >>= 1;
                 i++;
             }
 
-            if (array.Length >= 4 &&
-                array[0] == 'u' && array[1] == 'i' && array[2] == 't' && array[3] == 'm' &&
-                Convert.ToBase64String(text)
+            if (decoded.Length >= 4 &&
+                decoded[0] == 'u' && decoded[1] == 'i' && decoded[2] == 't' && decoded[3] == 'm' &&
+                Convert.ToBase64String(bytes)
                     .Equals("6tLo2vauZpjGYJpmvuievo7c0qTKZpxijtyK+g=="))
             {
-                Console.WriteLine("Flag : " + Encoding.UTF8.GetString(array, 0, array.Length) + " ! ");
+                Console.WriteLine("Flag : " + Encoding.UTF8.GetString(decoded, 0, decoded.Length) + " ! ");
                 return;
             }
 
